@@ -1,0 +1,45 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class SmoothLookAt2 : MonoBehaviour
+{
+	public static int enemyLife;
+	
+	public static int playerScore;
+	
+	public Transform target;
+	
+	public float speed;
+	
+	public GameObject targets;
+	
+	public SmoothLookAt2()
+	{
+		speed = 5;
+	}
+	
+	public virtual void Update()
+	{
+		// This is looked up every frame and throws if nothing is tagged Player.
+		targets = GameObject.FindGameObjectWithTag("Player");
+		transform.LookAt(targets.transform);
+		int resetHeight;
+		Vector3 raisedPosition;
+		int resetX;
+		Vector3 shiftedPosition;
+		// Below y -7 the object respawns at y 30 with an integer x from -6 to 5, because the
+		// integer Range excludes its maximum.
+		if (transform.position.y <= -7)
+		{
+			resetHeight = 30;
+			raisedPosition = transform.position;
+			raisedPosition.y = resetHeight;
+			transform.position = raisedPosition;
+			resetX = UnityEngine.Random.Range(-6, 6);
+			shiftedPosition = transform.position;
+			shiftedPosition.x = resetX;
+			transform.position = shiftedPosition;
+		}
+	}
+}

@@ -1,0 +1,84 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class bulletScript : MonoBehaviour
+{
+	public int bulletSpeed;
+	
+	public int spreadSpeed;
+	
+	public Transform explosion;
+	
+	public int bulletStrength;
+	
+	public object amtToMove;
+	
+	public object amtToSpread;
+	
+	private int scoreToAdd;
+	
+	public int theLevelScore;
+	
+	private ScoreControl ScoreObject;
+	
+	public virtual void Start()
+	{
+		// Start throws unless an object named Score carries ScoreControl.
+		ScoreObject = (ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl));
+	}
+	
+	public virtual void Update()
+	{
+		// The shared score is copied each frame so that a hit adds to the current total.
+		theLevelScore = ScoreObject.theLevelScore;
+		amtToMove = bulletSpeed * Time.deltaTime;
+		amtToSpread = spreadSpeed * Time.deltaTime;
+		// Local x drifts by spreadSpeed and local y advances by bulletSpeed, both per second.
+		transform.Translate(new Vector3(RuntimeServices.UnboxSingle(amtToSpread), RuntimeServices.UnboxSingle(amtToMove), 0));
+		// The bullet is removed past y 60.
+		if (transform.position.y >= 60)
+		{
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+	
+	public virtual void OnTriggerEnter(Collider otherObject)
+	{
+		Transform explosionInstance;
+		// Points by tag are enemy 20, enemy2 40, enemy3 60 and enemy4 60. Each hit spawns an
+		// explosion and removes the bullet.
+		if (otherObject.gameObject.tag == "enemy")
+		{
+			theLevelScore += 20;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = null;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			// Destroy takes effect at frame end, so the remaining tag checks in this call still
+			// run.
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy2")
+		{
+			theLevelScore += 40;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy3")
+		{
+			theLevelScore += 60;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy4")
+		{
+			theLevelScore += 60;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

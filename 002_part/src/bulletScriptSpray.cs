@@ -1,0 +1,86 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class bulletScriptSpray : MonoBehaviour
+{
+	public int bulletSpeed;
+	
+	public int spreadSpeed;
+	
+	public Transform explosion;
+	
+	public int bulletStrength;
+	
+	public object amtToMove;
+	
+	public object amtToSpread;
+	
+	private int scoreToAdd;
+	
+	public int theLevelScore;
+	
+	private ScoreControl ScoreObject;
+	
+	public virtual void Start()
+	{
+		// Start throws unless an object named Score carries ScoreControl.
+		ScoreObject = (ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl));
+	}
+	
+	public virtual void Update()
+	{
+		amtToMove = bulletSpeed * Time.deltaTime;
+		amtToSpread = spreadSpeed * Time.deltaTime;
+		// Local x drifts by spreadSpeed and local y advances by bulletSpeed, both per second.
+		transform.Translate(new Vector3(RuntimeServices.UnboxSingle(amtToSpread), RuntimeServices.UnboxSingle(amtToMove), 0));
+		// Spray bullets are removed earlier, past y 45.
+		if (transform.position.y >= 45)
+		{
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+	
+	public virtual void OnTriggerEnter(Collider otherObject)
+	{
+		Transform explosionInstance;
+		// Points by tag are enemy 20, enemy2 40, enemy3 60 and enemy4 60. Each hit spawns an
+		// explosion and removes the bullet.
+		if (otherObject.gameObject.tag == "enemy")
+		{
+			// The base is the stored playerLevelScore rather than ScoreObject, so the display
+			// becomes that value plus the points.
+			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore += 20;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = null;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy2")
+		{
+			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore += 40;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy3")
+		{
+			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore += 60;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+		if (otherObject.gameObject.tag == "enemy4")
+		{
+			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore += 60;
+			ScoreObject.theLevelScore = theLevelScore;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class enemyScriptFollow : MonoBehaviour
+{
+	public static int playerScore;
+	
+	public Transform target;
+	
+	public float speed;
+	
+	public GameObject targets;
+	
+	public int enemyLife2;
+	
+	public Transform bigExplosion;
+	
+	public enemyScriptFollow()
+	{
+		speed = 5;
+	}
+	
+	public virtual void Update()
+	{
+		// This is looked up every frame and throws if nothing is tagged Player.
+		targets = GameObject.FindGameObjectWithTag("Player");
+		transform.LookAt(targets.transform);
+		// The enemy faces the player and then advances speed units per second along that facing.
+		transform.Translate(Vector3.forward * speed * Time.deltaTime);
+		int resetHeight;
+		Vector3 raisedPosition;
+		int resetX;
+		Vector3 shiftedPosition;
+		// Below y -7 it goes back to y 30 with an integer x from -6 to 5, because Range excludes
+		// its maximum.
+		if (transform.position.y <= -7)
+		{
+			resetHeight = 30;
+			raisedPosition = transform.position;
+			raisedPosition.y = resetHeight;
+			transform.position = raisedPosition;
+			resetX = UnityEngine.Random.Range(-6, 6);
+			shiftedPosition = transform.position;
+			shiftedPosition.x = resetX;
+			transform.position = shiftedPosition;
+		}
+		// The death check runs after movement, so the explosion spawns at the moved position.
+		if (enemyLife2 <= 0)
+		{
+			Transform explosionInstance = null;
+			explosionInstance = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
+			UnityEngine.Object.DestroyObject(gameObject);
+		}
+	}
+	
+	/// <summary>
+	/// Damage by tag is bullets 1, bullets2 2 and bullets3 3. Other tags do nothing.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider otherObject)
+	{
+		if (otherObject.gameObject.tag == "bullets")
+		{
+			enemyLife2 -= 1;
+		}
+		if (otherObject.gameObject.tag == "bullets2")
+		{
+			enemyLife2 -= 2;
+		}
+		if (otherObject.gameObject.tag == "bullets3")
+		{
+			enemyLife2 -= 3;
+		}
+	}
+}
