@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 [Serializable]
-public class SettingsCLose : MonoBehaviour
+public class SettingsClose : MonoBehaviour
 {
 	public virtual void OnMouseDown()
 	{

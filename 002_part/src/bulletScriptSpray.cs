@@ -49,9 +49,7 @@ public class bulletScriptSpray : MonoBehaviour
 		// explosion and removes the bullet.
 		if (otherObject.gameObject.tag == "enemy")
 		{
-			// The base is the stored playerLevelScore rather than ScoreObject, so the display
-			// becomes that value plus the points.
-			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore = ScoreObject.theLevelScore;
 			theLevelScore += 20;
 			ScoreObject.theLevelScore = theLevelScore;
 			explosionInstance = null;
@@ -60,7 +58,7 @@ public class bulletScriptSpray : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy2")
 		{
-			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore = ScoreObject.theLevelScore;
 			theLevelScore += 40;
 			ScoreObject.theLevelScore = theLevelScore;
 			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
@@ -68,7 +66,7 @@ public class bulletScriptSpray : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy3")
 		{
-			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore = ScoreObject.theLevelScore;
 			theLevelScore += 60;
 			ScoreObject.theLevelScore = theLevelScore;
 			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
@@ -76,7 +74,7 @@ public class bulletScriptSpray : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy4")
 		{
-			theLevelScore = PlayerPrefs.GetInt("playerLevelScore");
+			theLevelScore = ScoreObject.theLevelScore;
 			theLevelScore += 60;
 			ScoreObject.theLevelScore = theLevelScore;
 			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);

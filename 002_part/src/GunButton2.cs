@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public /*partial*/ class GunButton2 : MonoBehaviour
+{	
+	public Rigidbody bullet1;
+
+	public virtual void OnMouseDown() {
+		GameObject thePlayer = GameObject.Find("playerShip");
+		playerScript theScript = (playerScript)(thePlayer.GetComponent(typeof(playerScript)));
+		theScript.Gun2();
+	}
+
+	public virtual void Main() {
+	}
+}

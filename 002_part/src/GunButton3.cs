@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public /*partial*/ class GunButton3 : MonoBehaviour
+{
+	public Rigidbody bullet1;
+
+	public virtual void OnMouseDown() {
+		GameObject thePlayer = GameObject.Find("playerShip");
+		playerScript theScript = (playerScript)(thePlayer.GetComponent(typeof(playerScript)));
+		theScript.Gun3();
+	}
+
+	public virtual void Main() {
+	}
+}
