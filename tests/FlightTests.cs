@@ -125,7 +125,9 @@ public class FlightTests : SceneTest
 	public void ShipFiresFromMainAndGunButtonsSwitchGuns()
 	{
 		var ship = Ship();
-		Seconds(0.72f);
+		Engine.Step();
+		Engine.Tap(GameObject.Find("GunButton1"));
+		Seconds(0.7f);
 		Assert.Equal(1, Count("shot0(Clone)"));
 		Seconds(0.7f);
 		Assert.Equal(2, Count("shot0(Clone)"));
