@@ -79,9 +79,5 @@ public abstract class SceneTest
 	protected static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 	protected static object Get(object target, string field) => target.GetType().GetField(field).GetValue(target);
 
-	protected static float Seconds(float s)
-	{
-		Engine.Step((int)Math.Round(s / Time.deltaTime));
-		return Time.time;
-	}
+	protected static void Seconds(float s) => Engine.Step((int)Math.Round(s / Time.deltaTime));
 }

@@ -12,9 +12,6 @@ namespace UnityEngine
 		static int made;
 		internal int id = ++made;
 		internal bool destroyed;
-		string objectName;
-
-		public virtual string name { get => objectName; set => objectName = value; }
 
 		internal virtual bool Dead => destroyed;
 
@@ -52,6 +49,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelf = true, kept, prefab;
+		public string name;
 		public string tag = "Untagged";
 
 		public GameObject(string name) : this(name, null) { }
@@ -109,8 +107,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		internal override bool Dead => destroyed || gameObject.Dead;
 
 		public Renderer renderer => gameObject.renderer;

@@ -89,10 +89,7 @@ namespace UnityEngine
 
 	public class GUIStyle { }
 
-	public class Texture2D
-	{
-		public Texture2D(int width, int height) { }
-	}
+	public class Texture2D { }
 
 	public static class GUI
 	{
