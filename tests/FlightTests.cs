@@ -131,19 +131,26 @@ public class FlightTests : SceneTest
 		Assert.Equal(1, Count("shot0(Clone)"));
 		Seconds(0.7f);
 		Assert.Equal(2, Count("shot0(Clone)"));
+		// After a switch only the new gun's loop fires: one shot a bulletTime, none of the old gun.
 		Engine.Tap(GameObject.Find("GunButton2"));
 		Assert.Equal(0.6f, ship.bulletTime);
+		Engine.Step();
+		Seconds(0.6f);
+		Assert.Equal(1, Count("shot6(Clone)"));
 		Seconds(1.2f);
+		Assert.Equal(3, Count("shot6(Clone)"));
 		Assert.Equal(2, Count("shot0(Clone)"));
-		Assert.True(Count("shot6(Clone)") >= 2);
 		Engine.Tap(GameObject.Find("GunButton3"));
-		Seconds(1.5f);
-		int gun2 = Count("shot6(Clone)");
-		Assert.True(Count("shot12(Clone)") >= 1);
+		Assert.Equal(1f, ship.bulletTime);
+		Engine.Step();
+		Seconds(1f);
+		Assert.Equal(1, Count("shot12(Clone)"));
+		Assert.Equal(3, Count("shot6(Clone)"));
 		Engine.Tap(GameObject.Find("GunButton1"));
-		Seconds(1.5f);
-		Assert.Equal(gun2, Count("shot6(Clone)"));
-		Assert.True(Count("shot0(Clone)") > 2);
+		Engine.Step();
+		Seconds(0.7f);
+		Assert.Equal(3, Count("shot0(Clone)"));
+		Assert.Equal(1, Count("shot12(Clone)"));
 	}
 
 	static GameObject PowerUp(string tag)
@@ -175,6 +182,7 @@ public class FlightTests : SceneTest
 		Assert.Equal(0.9f, ship.bulletTime);
 		Seconds(1);
 		Assert.True(Count("shot13(Clone)") >= 1);
+		Assert.Equal(0, Count("shot6(Clone)"));
 	}
 
 	[Fact]
@@ -337,7 +345,8 @@ public class FlightTests : SceneTest
 		Assert.Null(GameObject.Find("enemy"));
 	}
 
-	// Each kind of bullet hits enemy, enemy2, enemy3, enemy4 and a power-up in turn, one a frame.
+	// Each kind of bullet is spawned touching enemy, enemy2, enemy3, enemy4 and a power-up in turn,
+	// so it hits before its first Update.
 	[Theory]
 	[InlineData(typeof(bulletScript))]
 	[InlineData(typeof(bulletScriptSpray))]
@@ -353,7 +362,6 @@ public class FlightTests : SceneTest
 			bullet.transform.position = new Vector3(3 * i, 0, 0);
 			bullet.AddComponent<Collider>();
 			Set(bullet.AddComponent(kind), "explosion", Prefab("spark"));
-			Engine.Step();
 			At("target", tags[i], 3 * i, 0);
 			Engine.Step();
 			Assert.Equal(total[i], score.theLevelScore);

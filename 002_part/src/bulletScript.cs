@@ -31,8 +31,6 @@ public class bulletScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// The shared score is copied each frame so that a hit adds to the current total.
-		theLevelScore = ScoreObject.theLevelScore;
 		amtToMove = bulletSpeed * Time.deltaTime;
 		amtToSpread = spreadSpeed * Time.deltaTime;
 		// Local x drifts by spreadSpeed and local y advances by bulletSpeed, both per second.
@@ -47,6 +45,7 @@ public class bulletScript : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider otherObject)
 	{
 		Transform explosionInstance;
+		theLevelScore = ScoreObject.theLevelScore;
 		// Points by tag are enemy 20, enemy2 40, enemy3 60 and enemy4 60. Each hit spawns an
 		// explosion and removes the bullet.
 		if (otherObject.gameObject.tag == "enemy")

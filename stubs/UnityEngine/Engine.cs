@@ -179,7 +179,7 @@ namespace UnityEngine
 		internal static void StopRoutines(MonoBehaviour owner, string name)
 		{
 			foreach (Coroutine c in routines)
-				if (c.owner == owner && c.name == name) c.done = true;
+				if (c.owner == owner && c.name == name) c.done = c.stopped = true;
 		}
 
 		internal static void Schedule(MonoBehaviour owner, string method, float delay) => invokes.Add((owner, method, Time.time + delay));
@@ -287,15 +287,17 @@ namespace UnityEngine
 		internal IEnumerator routine;
 		internal string name;
 		internal bool done;
+		internal bool stopped;
 		internal object wait;
 		internal int since;
 		internal float until;
 
-		// WaitForSeconds: once the time has come; another coroutine: once it has ended; else next frame.
+		// WaitForSeconds: once the time has come; another coroutine: once it has run to its end or its
+		// object went (a stopped one never wakes its waiter); else next frame.
 		internal bool Due(int frame) => wait switch
 		{
 			WaitForSeconds _ => Time.time + 1e-4f >= until,
-			Coroutine other => other.done,
+			Coroutine other => other.done && !other.stopped,
 			_ => frame > since,
 		};
 	}
