@@ -151,6 +151,11 @@ public class FlightTests : SceneTest
 		Seconds(0.7f);
 		Assert.Equal(3, Count("shot0(Clone)"));
 		Assert.Equal(1, Count("shot12(Clone)"));
+		// A switch in the middle of a gun's first burst stops that burst too.
+		Engine.Tap(GameObject.Find("GunButton2"));
+		Engine.Step();
+		Seconds(1);
+		Assert.Equal(3, Count("shot0(Clone)"));
 	}
 
 	static GameObject PowerUp(string tag)
@@ -382,15 +387,21 @@ public class FlightTests : SceneTest
 		ship.bullet = new[] { Shot("a0"), Shot("a1"), Shot("a2"), Shot("a3") };
 		ship.bullet2 = new[] { Shot("b0"), Shot("b1") };
 		ship.bullet3 = new[] { Shot("c0") };
+		// Gun 1 fires first; each button then fires its own gun's bullet at its own rate.
 		Seconds(0.8f);
-		Assert.Equal(2, Count("c0(Clone)"));
+		Assert.Equal(2, Count("a0(Clone)"));
 		Assert.Contains(Engine.drawn, d => d.text == "Score: 0");
 		Engine.Click(30, 200);
 		Engine.Step();
 		Assert.Equal(0.2f, ship.bulletTime);
+		Seconds(0.4f);
+		Assert.Equal(1, Count("b0(Clone)"));
 		Engine.Click(30, 300);
 		Engine.Step();
 		Assert.Equal(0.15f, ship.bulletTime);
+		Seconds(0.4f);
+		Assert.Equal(3, Count("c0(Clone)"));
+		Assert.Equal(1, Count("b0(Clone)"));
 		At("hit", "enemy4", 0, 0);
 		Engine.Step(2);
 		Assert.Equal(0, ship.playerHealth);

@@ -12,7 +12,7 @@ public class MenuTests : SceneTest
 		Make<mainMenuScript>("menu");
 		Make<ScreenCanDarken>("darken");
 		Engine.Step();
-		Assert.Equal(0, Screen.sleepTimeout);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Engine.Click(240, 525);
 		Engine.Step();
 		Assert.Equal("LevelChoice", Application.loadedLevelName);

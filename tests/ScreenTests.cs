@@ -117,7 +117,7 @@ public class ScreenTests : SceneTest
 		Engine.Prefab(lines);
 		Make<LoadRotatingAnimation>("loader").rotatingLines = lines.transform;
 		Engine.Step();
-		Assert.Equal(30811, GameObject.Find("lines(Clone)").transform.position.y);
+		Assert.Equal(3.0811f, GameObject.Find("lines(Clone)").transform.position.y);
 		Seconds(0.4f);
 		Assert.NotNull(GameObject.Find("lines(Clone)"));
 		Seconds(0.2f);

@@ -134,7 +134,7 @@ public class BigBoss : MonoBehaviour
 		tempBullet = (Rigidbody)Instantiate(enemyBullet2, transform.position, transform.rotation);
 		
 		// now that the boss has finished one volly of bullets, it restarts the firing process
-		yield return StartCoroutine("RapidFire");
+		StartCoroutine("RapidFire");
 	}
 	
 	/// <summary>
@@ -159,7 +159,7 @@ public class BigBoss : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Never completes, because RapidFire keeps restarting itself.
+	/// Completes after the first volley; RapidFire keeps restarting itself.
 	/// </summary>
 	virtual public IEnumerator Main()
 	{

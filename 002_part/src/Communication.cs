@@ -323,9 +323,8 @@ public class Communication : MonoBehaviour {
 		transform.localPosition = new Vector3(0.24f,1f,13f);
 		renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
 
-		// The coroutine ends here without moving the panel to x = 18, so the last portrait stays
-		// in view.
 		yield return new WaitForSeconds(3f);
+		transform.localPosition = new Vector3(18f,1f,13f);
 		
 	}
 	public IEnumerator Communication2 () {
@@ -1384,9 +1383,8 @@ public class Communication : MonoBehaviour {
 		transform.localPosition = new Vector3(0.24f,1f,13f);
 		renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
 		
-		// The coroutine ends after this 5 s wait without moving the panel to x = 18, so the
-		// texturePosition4 portrait stays in view.
 		yield return new WaitForSeconds(5f);
+		transform.localPosition = new Vector3(18f,1f,13f);
 		
 		
 	}

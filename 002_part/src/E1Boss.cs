@@ -102,9 +102,9 @@ public class E1Boss : MonoBehaviour
 		tempBullet = (Rigidbody)UnityEngine.Object.Instantiate(enemyBullet2, transform.position, transform.rotation);
 		yield return new WaitForSeconds(0.05f);
 		tempBullet = (Rigidbody)UnityEngine.Object.Instantiate(enemyBullet2, transform.position, transform.rotation);
-		// Restarting itself by name repeats the cycle forever, nesting one coroutine inside the
-		// other each round.
-		yield return StartCoroutine("RapidFire");
+		// Restarting itself by name repeats the cycle forever; this run then ends, so no chain
+		// of waiting coroutines builds up.
+		StartCoroutine("RapidFire");
 	}
 
 	public virtual void OnTriggerEnter(Collider otherObject)

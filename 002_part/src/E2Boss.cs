@@ -130,9 +130,9 @@ public class E2Boss : MonoBehaviour
 		tempBullet = (Rigidbody)UnityEngine.Object.Instantiate(enemyBullet2, transform.position, transform.rotation);
 		yield return new WaitForSeconds(0.05f);
 		tempBullet = (Rigidbody)UnityEngine.Object.Instantiate(enemyBullet2, transform.position, transform.rotation);
-		// Chaining to a fresh copy by name loops forever; each cycle waits on the next, so the
-		// nesting grows with time.
-		yield return StartCoroutine("RapidFire");
+		// Chaining to a fresh copy by name loops forever; this cycle ends without waiting on the
+		// next.
+		StartCoroutine("RapidFire");
 	}
 
 	/// <summary>

@@ -126,9 +126,9 @@ public virtual IEnumerator RapidFire() {
 	tempBullet = (Rigidbody)(Instantiate(enemyBullet2, transform.position, transform.rotation));
 	yield return new WaitForSeconds(.05f);
 	tempBullet = (Rigidbody)(Instantiate(enemyBullet2, transform.position, transform.rotation));
-	// The routine restarts itself by name and waits on the new run, so the pattern repeats until
-	// the boss is destroyed. Renaming the method breaks this string lookup.
-	yield return StartCoroutine("RapidFire");
+	// The routine restarts itself by name and ends, so the pattern repeats until the boss is
+	// destroyed. Renaming the method breaks this string lookup.
+	StartCoroutine("RapidFire");
 }
 
 /// <summary>

@@ -9,6 +9,6 @@ public class LoadRotatingAnimation : MonoBehaviour {
 	
 	public void Start () {
 		// Spawned once, when this object starts, at a fixed world position.
-		tempObject = (Transform)Instantiate(rotatingLines, new Vector3(1.587f,30811,-1.6316f), Quaternion.identity);
+		tempObject = (Transform)Instantiate(rotatingLines, new Vector3(1.587f,3.0811f,-1.6316f), Quaternion.identity);
 	}
 }

@@ -7,6 +7,6 @@ public class ScreenCanDarken : MonoBehaviour
 	public virtual void Update()
 	{
 		// This is reapplied every frame, so it overrides any timeout set elsewhere.
-		Screen.sleepTimeout = 0;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }

@@ -21,9 +21,9 @@ public class SmoothLookAt2 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// This is looked up every frame and throws if nothing is tagged Player.
+		// This is looked up every frame; with nothing tagged Player the object keeps its heading.
 		targets = GameObject.FindGameObjectWithTag("Player");
-		transform.LookAt(targets.transform);
+		if (targets) transform.LookAt(targets.transform);
 		int resetHeight;
 		Vector3 raisedPosition;
 		int resetX;

@@ -24,9 +24,9 @@ public class enemyScriptFollow : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// This is looked up every frame and throws if nothing is tagged Player.
+		// This is looked up every frame; with nothing tagged Player the enemy keeps its heading.
 		targets = GameObject.FindGameObjectWithTag("Player");
-		transform.LookAt(targets.transform);
+		if (targets) transform.LookAt(targets.transform);
 		// The enemy faces the player and then advances speed units per second along that facing.
 		transform.Translate(Vector3.forward * speed * Time.deltaTime);
 		int resetHeight;

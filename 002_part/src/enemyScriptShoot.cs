@@ -42,7 +42,7 @@ public class enemyScriptShoot : MonoBehaviour
 		yield return new WaitForSeconds(0.35f);
 		tempBullet = Instantiate(enemyBullet, transform.position, transform.rotation) as Rigidbody;
 		// Each burst restarts the coroutine, so firing repeats for as long as the object lives.
-		yield return StartCoroutine("RapidFire");
+		StartCoroutine("RapidFire");
 	}
 	
 	/// <summary>

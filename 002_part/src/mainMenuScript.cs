@@ -6,8 +6,8 @@ public class mainMenuScript : MonoBehaviour {
 	
 	void Start ()
 	{
-		// A sleepTimeout of 0 lets the screen stay on during play.
-		Screen.sleepTimeout = 0;
+		// NeverSleep lets the screen stay on during play.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	void OnGUI () {

@@ -157,11 +157,11 @@ public class playerScript : MonoBehaviour
 		bullet1Update();
 		if (gunControl == 2)
 		{
-			StartCoroutine(RapidFire1());
+			StartCoroutine("RapidFire1");
 		}
 		if (gunControl == 3)
 		{
-			StartCoroutine(RapidFire1());
+			StartCoroutine("RapidFire1");
 		}
 	}
 
@@ -173,11 +173,11 @@ public class playerScript : MonoBehaviour
 		bullet2Update();
 		if (gunControl == 1)
 		{
-			StartCoroutine(RapidFire2());
+			StartCoroutine("RapidFire2");
 		}
 		if (gunControl == 3)
 		{
-			StartCoroutine(RapidFire2());
+			StartCoroutine("RapidFire2");
 		}
 	}
 
@@ -189,11 +189,11 @@ public class playerScript : MonoBehaviour
 		bullet3Update();
 		if (gunControl == 1)
 		{
-			StartCoroutine(RapidFire3());
+			StartCoroutine("RapidFire3");
 		}
 		if (gunControl == 2)
 		{
-			StartCoroutine(RapidFire3());
+			StartCoroutine("RapidFire3");
 		}
 	}
 
@@ -475,7 +475,7 @@ public class playerScript : MonoBehaviour
 			StopCoroutine("RapidFire1");
 			StopCoroutine("RapidFire2");
 			StopCoroutine("RapidFire3");
-			StartCoroutine(RapidFire1());
+			StartCoroutine("RapidFire1");
 			gunControl = 1;
 		}
 		if (otherObject.gameObject.tag == "powerUp2")
@@ -486,7 +486,7 @@ public class playerScript : MonoBehaviour
 			StopCoroutine("RapidFire1");
 			StopCoroutine("RapidFire2");
 			StopCoroutine("RapidFire3");
-			StartCoroutine(RapidFire2());
+			StartCoroutine("RapidFire2");
 			gunControl = 2;
 		}
 		if (otherObject.gameObject.tag == "powerUp3")
@@ -497,7 +497,7 @@ public class playerScript : MonoBehaviour
 			StopCoroutine("RapidFire1");
 			StopCoroutine("RapidFire2");
 			StopCoroutine("RapidFire3");
-			StartCoroutine(RapidFire3());
+			StartCoroutine("RapidFire3");
 			gunControl = 3;
 		}
 	}

@@ -30,8 +30,8 @@ public class playerScriptTemp : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Start needs bullet to hold at least one entry. The button blocks in Update assign
-		// bulletType again on every frame after this.
+		// Start needs bullet to hold at least one entry. Gun 1 is the one chosen at start; the
+		// button blocks in Update keep the chosen gun's bulletType at its current level.
 		bulletType = bullet[0];
 		bulletTime = 0.35f;
 	}
@@ -92,20 +92,20 @@ public class playerScriptTemp : MonoBehaviour
 		if (buttonCount1 == 0)
 		{
 			button1 = buttonStyle[0];
-			// bulletType takes the value bulletPower1 held before the next line updates it.
-			bulletType = bulletPower1;
+			// Only while gun 1 is the one chosen does bulletType follow its level.
+			if (bulletType == bulletPower1) bulletType = bullet[0];
 			bulletPower1 = bullet[0];
 		}
 		if (buttonCount1 == 1)
 		{
 			button1 = buttonStyle[1];
-			bulletType = bulletPower1;
+			if (bulletType == bulletPower1) bulletType = bullet[1];
 			bulletPower1 = bullet[1];
 		}
 		if (buttonCount1 == 2)
 		{
 			button1 = buttonStyle[2];
-			bulletType = bulletPower1;
+			if (bulletType == bulletPower1) bulletType = bullet[3];
 			bulletPower1 = bullet[3];
 		}
 		if (buttonCount1 == 3)
@@ -123,7 +123,7 @@ public class playerScriptTemp : MonoBehaviour
 		if (buttonCount2 == 0)
 		{
 			button2 = buttonStyle[6];
-			bulletType = bulletPower2;
+			if (bulletType == bulletPower2) bulletType = bullet2[0];
 			bulletPower2 = bullet2[0];
 		}
 		if (buttonCount2 == 1)
@@ -149,7 +149,7 @@ public class playerScriptTemp : MonoBehaviour
 		}
 		if (buttonCount3 == 0)
 		{
-			bulletType = bulletPower3;
+			if (bulletType == bulletPower3) bulletType = bullet3[0];
 			bulletPower3 = bullet3[0];
 		}
 		if (buttonCount3 == 1)
@@ -175,8 +175,8 @@ public class playerScriptTemp : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Fires one bullet after each bulletTime wait, then restarts itself and waits on the new run,
-	/// so it fires indefinitely. bulletTime is read at each wait, so a button press changes the
+	/// Fires one bullet after each bulletTime wait, then restarts itself and ends, so it fires
+	/// indefinitely. bulletTime is read at each wait, so a button press changes the
 	/// rate from the next shot on.
 	/// </summary>
 	public virtual IEnumerator RapidFire()
@@ -186,7 +186,7 @@ public class playerScriptTemp : MonoBehaviour
 		tempBullet = (Rigidbody)Instantiate(bulletType, transform.position, transform.rotation);
 		yield return new WaitForSeconds(bulletTime);
 		tempBullet = (Rigidbody)Instantiate(bulletType, transform.position, transform.rotation);
-		yield return StartCoroutine("RapidFire");
+		StartCoroutine("RapidFire");
 	}
 
 	public virtual void OnGUI()
@@ -274,7 +274,7 @@ public class playerScriptTemp : MonoBehaviour
 	}
 
 	/// <summary>
-	/// RapidFire never finishes, so this never resumes.
+	/// Ends once the first RapidFire run has started the next.
 	/// </summary>
 	public virtual IEnumerator Main()
 	{

@@ -82,6 +82,11 @@ namespace UnityEngine
 		public static int sleepTimeout = -2;
 	}
 
+	public sealed class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Debug
 	{
 		public static void Log(object message) => Console.WriteLine(message);
