@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 [Serializable]
-public /*partial*/ class E3Boss : MonoBehaviour
+public class E3Boss : MonoBehaviour
 {
 	public int enemySpeed;
 	public Rigidbody enemyBullet;

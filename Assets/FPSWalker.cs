@@ -3,7 +3,7 @@ using UnityEngine;
 
 [RequireComponent(typeof(CharacterController))]
 [Serializable]
-public /*partial*/ class FPSWalker : MonoBehaviour
+public class FPSWalker : MonoBehaviour
 {
 
 

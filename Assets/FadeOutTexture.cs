@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class FadeOutTexture : MonoBehaviour
+public class FadeOutTexture : MonoBehaviour
 {
 	public Texture2D theFadeTexture;
 	public float fadeOutTime;

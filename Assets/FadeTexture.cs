@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class FadeTexture : MonoBehaviour
+public class FadeTexture : MonoBehaviour
 {
 	public Texture2D theFadeTexture;
 	private float StartTime;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class GunButton1 : MonoBehaviour
+public class GunButton1 : MonoBehaviour
 {
 	public Rigidbody bullet1;
 

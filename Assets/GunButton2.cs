@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class GunButton2 : MonoBehaviour
+public class GunButton2 : MonoBehaviour
 {	
 	public Rigidbody bullet1;
 

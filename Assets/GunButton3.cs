@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class GunButton3 : MonoBehaviour
+public class GunButton3 : MonoBehaviour
 {
 	public Rigidbody bullet1;
 

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class HealthControl : MonoBehaviour
+public class HealthControl : MonoBehaviour
 {
 	private int playerHealth;
 

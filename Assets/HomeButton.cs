@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class HomeButton : MonoBehaviour
+public class HomeButton : MonoBehaviour
 {
 	public string LevelToGoTo;
 

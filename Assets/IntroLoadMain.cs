@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class IntroLoadMain : MonoBehaviour
+public class IntroLoadMain : MonoBehaviour
 {
 
 	public virtual void LoadMain() {

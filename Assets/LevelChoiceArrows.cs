@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class LevelChoiceArrows : MonoBehaviour
+public class LevelChoiceArrows : MonoBehaviour
 {
 	 
 	/// <summary>

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class LevelChoiceArrows2 : MonoBehaviour
+public class LevelChoiceArrows2 : MonoBehaviour
 {
 	public GameObject animateback;
 	public GameObject animateFront;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class LevelChoiceState : MonoBehaviour
+public class LevelChoiceState : MonoBehaviour
 {
 
 	/// <summary>

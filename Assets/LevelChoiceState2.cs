@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public /*partial*/ class LevelChoiceState2 : MonoBehaviour
+public class LevelChoiceState2 : MonoBehaviour
 {
 
 	/// <summary>
