@@ -15,10 +15,10 @@ public class LevelChoiceArrows : MonoBehaviour
 			// Once levelCompleted reaches 24 or more, the menu starts scrolled right.
 			if (PlayerPrefs.GetInt("levelCompleted") >= 24)
 			{
-			    GameObject thisThing = GameObject.Find("Background");
-				thisThing.animation.Play("BackgorundAnimateRight");
-				GameObject thisThing2 = GameObject.Find("FrontLayer");
-				thisThing2.animation.Play("FrontLayerAnimateRight");				
+			    GameObject background = GameObject.Find("Background");
+				background.animation.Play("BackgorundAnimateRight");
+				GameObject frontLayer = GameObject.Find("FrontLayer");
+				frontLayer.animation.Play("FrontLayerAnimateRight");				
 				PlayerPrefs.SetInt("mainAnimationState", 2);
 			}
 	}
@@ -26,10 +26,10 @@ public class LevelChoiceArrows : MonoBehaviour
 	public virtual void OnMouseDown() {
 		if (PlayerPrefs.GetInt("mainAnimationState") == 1)
 		{
-			GameObject thisThing = GameObject.Find("Background");
-			thisThing.animation.Play("BackgorundAnimateRight");
-			GameObject thisThing2 = GameObject.Find("FrontLayer");
-			thisThing2.animation.Play("FrontLayerAnimateRight");
+			GameObject background = GameObject.Find("Background");
+			background.animation.Play("BackgorundAnimateRight");
+			GameObject frontLayer = GameObject.Find("FrontLayer");
+			frontLayer.animation.Play("FrontLayerAnimateRight");
 			PlayerPrefs.SetInt("mainAnimationState", 2);
 		}
 	}

@@ -31,9 +31,8 @@ public class Menu2 : MonoBehaviour {
 		else if(PlayerPrefs.GetInt("menuState") == 4)
 		{
 		GameObject menu5;
-		// menu5 holds Menu3 first, then Menu5.
-		menu5 = GameObject.Find("Menu3");
-    	menu5.animation.Play("Menu3AnimateDown");
+		menu3 = GameObject.Find("Menu3");
+    	menu3.animation.Play("Menu3AnimateDown");
 		menu5 = GameObject.Find("Menu5");
     	menu5.animation.Play("Menu5AnimateUp");
     	PlayerPrefs.SetInt("menuState", 2);

@@ -204,51 +204,51 @@ public class playerScript : MonoBehaviour
 	/// </summary>
 	public virtual void bullet1Update()
 	{
-		GameObject gameObject;
+		GameObject gunButton;
 		if (buttonCount1 == 0)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
 			button1 = buttonStyle[0];
 			bullet1 = bulletStyle[0];
 			bulletTime = 0.7f;
 		}
 		if (buttonCount1 == 1)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
 			button1 = buttonStyle[1];
 			bullet1 = bulletStyle[1];
 			bulletTime = 0.6f;
 		}
 		if (buttonCount1 == 2)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
 			button1 = buttonStyle[2];
 			bullet1 = bulletStyle[2];
 			bulletTime = 0.5f;
 		}
 		if (buttonCount1 == 3)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
 			button1 = buttonStyle[3];
 			bullet1 = bulletStyle[3];
 			bulletTime = 0.4f;
 		}
 		if (buttonCount1 == 4)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
 			button1 = buttonStyle[4];
 			bullet1 = bulletStyle[4];
 			bulletTime = 0.7f;
 		}
 		if (buttonCount1 == 5)
 		{
-			gameObject = GameObject.Find("GunButton1");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
+			gunButton = GameObject.Find("GunButton1");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
 			button1 = buttonStyle[5];
 			bullet1 = bulletStyle[5];
 			bulletTime = 0.8f;
@@ -260,11 +260,11 @@ public class playerScript : MonoBehaviour
 	/// </summary>
 	public virtual void bullet2Update()
 	{
-		GameObject gameObject;
+		GameObject gunButton;
 		if (buttonCount2 == 0)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
 			button2 = buttonStyle[6];
 			bullet2 = bulletStyle[6];
 			bulletTime = 0.6f;
@@ -272,8 +272,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount2 == 1)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
 			button2 = buttonStyle[7];
 			bullet2 = bulletStyle[7];
 			bulletTime = 0.55f;
@@ -281,8 +281,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount2 == 2)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
 			button2 = buttonStyle[8];
 			bullet2 = bulletStyle[8];
 			bulletTime = 0.5f;
@@ -290,8 +290,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount2 == 3)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
 			button2 = buttonStyle[9];
 			bullet2 = bulletStyle[9];
 			bulletTime = 0.45f;
@@ -299,8 +299,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount2 == 4)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
 			button2 = buttonStyle[10];
 			bullet2 = bulletStyle[10];
 			bulletTime = 0.45f;
@@ -308,8 +308,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount2 == 5)
 		{
-			gameObject = GameObject.Find("GunButton2");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
+			gunButton = GameObject.Find("GunButton2");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
 			button2 = buttonStyle[11];
 			bullet2 = bulletStyle[11];
 			bulletTime = 0.45f;
@@ -322,11 +322,11 @@ public class playerScript : MonoBehaviour
 	/// </summary>
 	public virtual void bullet3Update()
 	{
-		GameObject gameObject;
+		GameObject gunButton;
 		if (buttonCount3 == 0)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition1, 0);
 			button3 = buttonStyle[12];
 			bullet3 = bulletStyle[12];
 			bulletTime = 1f;
@@ -334,8 +334,8 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount3 == 1)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition2, 0);
 			button3 = buttonStyle[13];
 			bullet3 = bulletStyle[13];
 			bulletTime = 0.9f;
@@ -343,32 +343,32 @@ public class playerScript : MonoBehaviour
 		}
 		if (buttonCount3 == 2)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition3, 0);
 			button3 = buttonStyle[14];
 			bullet3 = bulletStyle[14];
 			bulletTime = 0.8f;
 		}
 		if (buttonCount3 == 3)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition4, 0);
 			button3 = buttonStyle[15];
 			bullet3 = bulletStyle[15];
 			bulletTime = 0.7f;
 		}
 		if (buttonCount3 == 4)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition5, 0);
 			button3 = buttonStyle[16];
 			bullet3 = bulletStyle[16];
 			bulletTime = 0.7f;
 		}
 		if (buttonCount3 == 5)
 		{
-			gameObject = GameObject.Find("GunButton3");
-			gameObject.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
+			gunButton = GameObject.Find("GunButton3");
+			gunButton.renderer.material.mainTextureOffset = new Vector2(texturePosition6, 0);
 			button3 = buttonStyle[17];
 			bullet3 = bulletStyle[17];
 			bulletTime = 0.7f;
@@ -420,11 +420,11 @@ public class playerScript : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider otherObject)
 	{
-		Transform transform;
+		Transform explosionInstance;
 		if (otherObject.gameObject.tag == "enemy")
 		{
-			transform = null;
-			transform = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			// The new health is saved at once because Update reloads it from PlayerPrefs on the
 			// next frame.
 			playerHealth = checked(playerHealth - 5);
@@ -433,32 +433,32 @@ public class playerScript : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy2")
 		{
-			transform = null;
-			transform = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 10);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
 			UnityEngine.Object.Destroy(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemy3")
 		{
-			transform = null;
-			transform = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 15);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
 			UnityEngine.Object.Destroy(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemy4")
 		{
-			transform = null;
-			transform = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 20);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
 			UnityEngine.Object.Destroy(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemyBullet1")
 		{
-			transform = null;
-			transform = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 5);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
 			UnityEngine.Object.Destroy(otherObject.gameObject);

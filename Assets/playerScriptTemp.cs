@@ -224,35 +224,35 @@ public class playerScriptTemp : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider otherObject)
 	{
-		Transform ttt;
+		Transform explosionInstance;
 		if (otherObject.gameObject.tag == "enemy")
 		{
-			ttt = null;
-			ttt = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			explosionInstance = null;
+			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 5);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemy2")
 		{
-			ttt = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 10);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemy3")
 		{
-			ttt = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 15);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemy4")
 		{
-			ttt = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 20);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);
 		}
 		if (otherObject.gameObject.tag == "enemyBullet1")
 		{
-			ttt = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 5);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);
 		}
