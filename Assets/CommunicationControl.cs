@@ -6,8 +6,6 @@ public class CommunicationControl : MonoBehaviour
 {
     public string theCommunication;
 
-    public CommunicationControl() { }
-
     public virtual void Update()
     {
         // Re-read each frame so newly saved messages show immediately.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class DestroyObject : MonoBehaviour
 {
-	public DestroyObject()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Any saved progress of one or more removes this object as soon as the scene starts, so it

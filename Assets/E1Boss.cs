@@ -25,10 +25,6 @@ public class E1Boss : MonoBehaviour
 
 	private int completedLevelNumber;
 
-	public E1Boss()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// This read is overwritten on the death path below, so the saved level score never feeds
@@ -38,13 +34,12 @@ public class E1Boss : MonoBehaviour
 		// below" rather than equal.
 		if (enemyLife3 <= 0)
 		{
-			Transform explosion = null;
-			explosion = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
+			Transform explosion = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
 			// Destruction waits until the end of the frame, so the rest of this block still runs.
 			UnityEngine.Object.DestroyObject(gameObject);
 			// The live score object, not the saved value, is banked; a missing "Score" object
 			// throws here before progress is saved.
-			theLevelScore = ((ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl))).theLevelScore;
+			theLevelScore = GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore;
 			theMainScore = PlayerPrefs.GetInt("playerMainScore");
 			// Checked addition throws on overflow instead of wrapping, which would skip the
 			// completion writes below.
@@ -52,7 +47,7 @@ public class E1Boss : MonoBehaviour
 			// Progress is set to a fixed value, not incremented, so replaying this boss cannot
 			// advance past it.
 			PlayerPrefs.SetInt("levelCompleted", 11);
-			((ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl))).theLevelScore = 0;
+			GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore = 0;
 			// Health is refilled before leaving so the next level starts at 100.
 			PlayerPrefs.SetInt("thePlayerHealth", 100);
 			Application.LoadLevel("LevelChoice");

@@ -25,10 +25,6 @@ public class E2Boss : MonoBehaviour
 
 	private int completedLevelNumber;
 
-	public E2Boss()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// This value is replaced on the death path below before use.
@@ -37,14 +33,13 @@ public class E2Boss : MonoBehaviour
 		// below".
 		if (enemyLife3 <= 0)
 		{
-			Transform explosion = null;
-			explosion = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
+			Transform explosion = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
 			// The object lives until frame end, so the score banking and scene load below still
 			// execute.
 			UnityEngine.Object.DestroyObject(gameObject);
 			// Banks the live ScoreControl total; if no "Score" object exists this throws and
 			// progress is never saved.
-			theLevelScore = ((ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl))).theLevelScore;
+			theLevelScore = GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore;
 			theMainScore = PlayerPrefs.GetInt("playerMainScore");
 			// Checked addition raises on overflow, which would abort before the completion mark is
 			// written.
@@ -52,7 +47,7 @@ public class E2Boss : MonoBehaviour
 			// Completion is written as an absolute value, so beating this boss again leaves
 			// progress unchanged.
 			PlayerPrefs.SetInt("levelCompleted", 21);
-			((ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl))).theLevelScore = 0;
+			GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore = 0;
 			// Health is refilled so the player leaves at full strength.
 			PlayerPrefs.SetInt("thePlayerHealth", 100);
 			Application.LoadLevel("LevelChoice");

@@ -32,7 +32,7 @@ public class FPSWalker : MonoBehaviour
 		moveDirection.y -= gravity * Time.deltaTime;
 
 		// Move the controller
-		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
+		CharacterController controller = GetComponent<CharacterController>();
 		CollisionFlags flags = controller.Move(moveDirection * Time.deltaTime);
 		// The grounded state used next step comes from this step's Move result.
 		grounded = (flags & CollisionFlags.CollidedBelow) != 0;

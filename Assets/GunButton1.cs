@@ -10,7 +10,7 @@ public class GunButton1 : MonoBehaviour
 		// The ship is looked up by name on every tap, so a missing "playerShip" object or
 		// playerScript fails here.
 		GameObject thePlayer = GameObject.Find("playerShip");
-		playerScript theScript = (playerScript)(thePlayer.GetComponent(typeof(playerScript)));
+		playerScript theScript = thePlayer.GetComponent<playerScript>();
 		theScript.Gun1();
 	}
 

@@ -8,7 +8,7 @@ public class GunButton3 : MonoBehaviour
 
 	public virtual void OnMouseDown() {
 		GameObject thePlayer = GameObject.Find("playerShip");
-		playerScript theScript = (playerScript)(thePlayer.GetComponent(typeof(playerScript)));
+		playerScript theScript = thePlayer.GetComponent<playerScript>();
 		theScript.Gun3();
 	}
 

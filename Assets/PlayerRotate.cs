@@ -48,22 +48,18 @@ public class PlayerRotate : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		int minAngle;
 		Vector3 minEuler;
-		int maxAngle;
 		Vector3 maxEuler;
 		if (transform.eulerAngles.y <= 150)
 		{
-			minAngle = 150;
 			minEuler = transform.eulerAngles;
-			minEuler.y = minAngle;
+			minEuler.y = 150;
 			transform.eulerAngles = minEuler;
 		}
 		if (transform.eulerAngles.y >= 210)
 		{
-			maxAngle = 210;
 			maxEuler = transform.eulerAngles;
-			maxEuler.y = maxAngle;
+			maxEuler.y = 210;
 			transform.eulerAngles = maxEuler;
 		}
 	}

@@ -24,21 +24,17 @@ public class SmoothLookAt2 : MonoBehaviour
 		// This is looked up every frame; with nothing tagged Player the object keeps its heading.
 		targets = GameObject.FindGameObjectWithTag("Player");
 		if (targets) transform.LookAt(targets.transform);
-		int resetHeight;
 		Vector3 raisedPosition;
-		int resetX;
 		Vector3 shiftedPosition;
 		// Below y -7 the object respawns at y 30 with an integer x from -6 to 5, because the
 		// integer Range excludes its maximum.
 		if (transform.position.y <= -7)
 		{
-			resetHeight = 30;
 			raisedPosition = transform.position;
-			raisedPosition.y = resetHeight;
+			raisedPosition.y = 30;
 			transform.position = raisedPosition;
-			resetX = UnityEngine.Random.Range(-6, 6);
 			shiftedPosition = transform.position;
-			shiftedPosition.x = resetX;
+			shiftedPosition.x = UnityEngine.Random.Range(-6, 6);
 			transform.position = shiftedPosition;
 		}
 	}

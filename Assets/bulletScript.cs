@@ -26,7 +26,7 @@ public class bulletScript : MonoBehaviour
 	public virtual void Start()
 	{
 		// Start throws unless an object named Score carries ScoreControl.
-		ScoreObject = (ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl));
+		ScoreObject = GameObject.Find("Score").GetComponent<ScoreControl>();
 	}
 	
 	public virtual void Update()
@@ -52,7 +52,6 @@ public class bulletScript : MonoBehaviour
 		{
 			theLevelScore += 20;
 			ScoreObject.theLevelScore = theLevelScore;
-			explosionInstance = null;
 			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
 			// Destroy takes effect at frame end, so the remaining tag checks in this call still
 			// run.

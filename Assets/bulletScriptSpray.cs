@@ -26,7 +26,7 @@ public class bulletScriptSpray : MonoBehaviour
 	public virtual void Start()
 	{
 		// Start throws unless an object named Score carries ScoreControl.
-		ScoreObject = (ScoreControl)GameObject.Find("Score").GetComponent(typeof(ScoreControl));
+		ScoreObject = GameObject.Find("Score").GetComponent<ScoreControl>();
 	}
 	
 	public virtual void Update()
@@ -52,7 +52,6 @@ public class bulletScriptSpray : MonoBehaviour
 			theLevelScore = ScoreObject.theLevelScore;
 			theLevelScore += 20;
 			ScoreObject.theLevelScore = theLevelScore;
-			explosionInstance = null;
 			explosionInstance = (Transform)UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -17,8 +17,7 @@ public class enemyScript : MonoBehaviour
 		// Life is checked before moving. A hit taken this frame explodes on the next Update.
 		if (enemyLife <= 0)
 		{
-			Transform explosionInstance = null;
-			explosionInstance = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
+			Transform explosionInstance = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
 			UnityEngine.Object.DestroyObject(gameObject);
 		}
 		amtToMove = enemySpeed * Time.deltaTime;

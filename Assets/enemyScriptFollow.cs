@@ -29,28 +29,23 @@ public class enemyScriptFollow : MonoBehaviour
 		if (targets) transform.LookAt(targets.transform);
 		// The enemy faces the player and then advances speed units per second along that facing.
 		transform.Translate(Vector3.forward * speed * Time.deltaTime);
-		int resetHeight;
 		Vector3 raisedPosition;
-		int resetX;
 		Vector3 shiftedPosition;
 		// Below y -7 it goes back to y 30 with an integer x from -6 to 5, because Range excludes
 		// its maximum.
 		if (transform.position.y <= -7)
 		{
-			resetHeight = 30;
 			raisedPosition = transform.position;
-			raisedPosition.y = resetHeight;
+			raisedPosition.y = 30;
 			transform.position = raisedPosition;
-			resetX = UnityEngine.Random.Range(-6, 6);
 			shiftedPosition = transform.position;
-			shiftedPosition.x = resetX;
+			shiftedPosition.x = UnityEngine.Random.Range(-6, 6);
 			transform.position = shiftedPosition;
 		}
 		// The death check runs after movement, so the explosion spawns at the moved position.
 		if (enemyLife2 <= 0)
 		{
-			Transform explosionInstance = null;
-			explosionInstance = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
+			Transform explosionInstance = (Transform)UnityEngine.Object.Instantiate(bigExplosion, transform.position, transform.rotation);
 			UnityEngine.Object.DestroyObject(gameObject);
 		}
 	}

@@ -28,8 +28,7 @@ public class enemyScriptShoot : MonoBehaviour
 		// ==.
 		if(enemyLife3 <= 0)
 		{
-			Transform tempBigExplode = null;
-			tempBigExplode = Instantiate(bigExplosion, transform.position, transform.rotation) as Transform;
+			Transform tempBigExplode = Instantiate(bigExplosion, transform.position, transform.rotation) as Transform;
 			Destroy(gameObject);
 		}
 	}

@@ -24,11 +24,11 @@ public class levelComplete : MonoBehaviour
 	/// </summary>
 	void theEnd ()
 	{
-		theLevelScore = (GameObject.Find("Score").GetComponent(typeof(ScoreControl)) as ScoreControl).theLevelScore;
+		theLevelScore = GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore;
 		theMainScore = PlayerPrefs.GetInt("playerMainScore");
 		PlayerPrefs.SetInt("playerMainScore", theLevelScore + theMainScore);
 		PlayerPrefs.SetInt("levelCompleted", completedLevelNumber);
-		(GameObject.Find("Score").GetComponent(typeof(ScoreControl)) as ScoreControl).theLevelScore = 0;
+		GameObject.Find("Score").GetComponent<ScoreControl>().theLevelScore = 0;
 		PlayerPrefs.SetInt("thePlayerHealth", 100);
 
 		Application.LoadLevel("LevelChoice");

@@ -64,10 +64,6 @@ public class playerScript : MonoBehaviour
 
 	private float texturePosition6 = 0.836f;
 
-	public playerScript()
-	{
-	}
-
 	public virtual void Start()
 	{
 		PlayerPrefs.SetInt("thePlayerHealth", 100);
@@ -96,43 +92,35 @@ public class playerScript : MonoBehaviour
 			StopCoroutine("RapidFire1");
 			StopCoroutine("RapidFire2");
 		}
-		int minY;
 		Vector3 lowPosition;
-		float maxY;
 		Vector3 highPosition;
-		int maxX;
 		Vector3 rightPosition;
-		int minX;
 		Vector3 leftPosition;
 		// The four clamps pin the craft to x in [-6, 6] and y in [-5, -0.1]; each applies only
 		// when the bound is reached or passed, so a position exactly on a bound is rewritten to
 		// that same value.
 		if (!(this.transform.position.y > -5))
 		{
-			minY = -5;
 			lowPosition = this.transform.position;
-			lowPosition.y = minY;
+			lowPosition.y = -5;
 			this.transform.position = lowPosition;
 		}
 		if (!(this.transform.position.y < -0.1f))
 		{
-			maxY = -0.1f;
 			highPosition = this.transform.position;
-			highPosition.y = maxY;
+			highPosition.y = -0.1f;
 			this.transform.position = highPosition;
 		}
 		if (!(this.transform.position.x < 6))
 		{
-			maxX = 6;
 			rightPosition = this.transform.position;
-			rightPosition.x = maxX;
+			rightPosition.x = 6;
 			this.transform.position = rightPosition;
 		}
 		if (!(this.transform.position.x > -6))
 		{
-			minX = -6;
 			leftPosition = this.transform.position;
-			leftPosition.x = minX;
+			leftPosition.x = -6;
 			this.transform.position = leftPosition;
 		}
 		// Score is zeroed and health reset to 100 before loading, so the next run starts fresh
@@ -383,7 +371,7 @@ public class playerScript : MonoBehaviour
 	public virtual System.Collections.IEnumerator RapidFire1()
 	{
 		gunControl = 1;
-		Rigidbody tempBullet = null;
+		Rigidbody tempBullet;
 		yield return new WaitForSeconds(bulletTime);
 		tempBullet = (Rigidbody)Instantiate(bullet1, transform.position, transform.rotation);
 		yield return new WaitForSeconds(bulletTime);
@@ -394,7 +382,7 @@ public class playerScript : MonoBehaviour
 	public virtual System.Collections.IEnumerator RapidFire2()
 	{
 		gunControl = 2;
-		Rigidbody tempBullet = null;
+		Rigidbody tempBullet;
 		yield return new WaitForSeconds(bulletTime);
 		tempBullet = (Rigidbody)Instantiate(bullet2, transform.position, transform.rotation);
 		yield return new WaitForSeconds(bulletTime);
@@ -405,7 +393,7 @@ public class playerScript : MonoBehaviour
 	public virtual System.Collections.IEnumerator RapidFire3()
 	{
 		gunControl = 3;
-		Rigidbody tempBullet = null;
+		Rigidbody tempBullet;
 		yield return new WaitForSeconds(bulletTime);
 		tempBullet = (Rigidbody)Instantiate(bullet3, transform.position, transform.rotation);
 		yield return new WaitForSeconds(bulletTime);
@@ -423,7 +411,6 @@ public class playerScript : MonoBehaviour
 		Transform explosionInstance;
 		if (otherObject.gameObject.tag == "enemy")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			// The new health is saved at once because Update reloads it from PlayerPrefs on the
 			// next frame.
@@ -433,7 +420,6 @@ public class playerScript : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy2")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 10);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
@@ -441,7 +427,6 @@ public class playerScript : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy3")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 15);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
@@ -449,7 +434,6 @@ public class playerScript : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemy4")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 20);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);
@@ -457,7 +441,6 @@ public class playerScript : MonoBehaviour
 		}
 		if (otherObject.gameObject.tag == "enemyBullet1")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, this.transform.position, this.transform.rotation);
 			playerHealth = checked(playerHealth - 5);
 			PlayerPrefs.SetInt("thePlayerHealth", playerHealth);

@@ -42,39 +42,27 @@ public class playerScriptTemp : MonoBehaviour
 		// exactly that bound.
 		if (!(transform.position.y > -5))
 		{
-			int i;
-			i = -5;
-			Vector3 vector;
-			vector = transform.position;
-			vector.y = i;
-			this.transform.position = vector;
+			Vector3 lowPosition = transform.position;
+			lowPosition.y = -5;
+			transform.position = lowPosition;
 		}
 		if (!(transform.position.y < -0.1f))
 		{
-			float i2;
-			i2 = -0.1f;
-			Vector3 vector2;
-			vector2 = transform.position;
-			vector2.y = i2;
-			this.transform.position = vector2;
+			Vector3 highPosition = transform.position;
+			highPosition.y = -0.1f;
+			transform.position = highPosition;
 		}
 		if (!(transform.position.x < 6))
 		{
-			int i3;
-			i3 = 6;
-			Vector3 vector3;
-			vector3 = transform.position;
-			vector3.x = i3;
-			this.transform.position = vector3;
+			Vector3 rightPosition = transform.position;
+			rightPosition.x = 6;
+			transform.position = rightPosition;
 		}
 		if (!(transform.position.x > -6))
 		{
-			int i4;
-			i4 = -6;
-			Vector3 vector4;
-			vector4 = transform.position;
-			vector4.x = i4;
-			this.transform.position = vector4;
+			Vector3 leftPosition = transform.position;
+			leftPosition.x = -6;
+			transform.position = leftPosition;
 		}
 		// playerScore is static, so all instances share it and it is not reset when the menu scene
 		// loads.
@@ -227,7 +215,6 @@ public class playerScriptTemp : MonoBehaviour
 		Transform explosionInstance;
 		if (otherObject.gameObject.tag == "enemy")
 		{
-			explosionInstance = null;
 			explosionInstance = (Transform)Instantiate(explosion, transform.position, transform.rotation);
 			playerHealth = checked(playerHealth - 5);
 			UnityEngine.Object.DestroyObject(otherObject.gameObject);

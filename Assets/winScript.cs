@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class winScript : MonoBehaviour
 {
-	public winScript()
-	{
-	}
-
 	public virtual void OnGUI()
 	{
 		// Any click on the button reloads the first scene in the build list.
