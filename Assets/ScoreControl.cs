@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class ScoreControl : MonoBehaviour
@@ -14,6 +13,6 @@ public class ScoreControl : MonoBehaviour
 	public virtual void Update()
 	{
 		// The score is redrawn every frame, and bullet scripts write theLevelScore directly.
-		GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, theLevelScore);
+		GetComponent<TextMesh>().text = string.Empty + theLevelScore;
 	}
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class SmoothFollow2 : MonoBehaviour
@@ -19,15 +18,15 @@ public class SmoothFollow2 : MonoBehaviour
 	
 	public float turnFromInput;
 	
-	private object currentHeight;
+	private float currentHeight;
 	
 	private Vector3 pos;
 	
 	private Quaternion currentRotation;
 	
-	private object currentRotationAngle;
+	private float currentRotationAngle;
 	
-	private object wantedHeight;
+	private float wantedHeight;
 	
 	private float wantedRotationAngle;
 	
@@ -62,18 +61,17 @@ public class SmoothFollow2 : MonoBehaviour
 		currentHeight = transform.position.y;
 		// Damping times deltaTime is the share of the gap closed each frame, for example 3 * 0.02
 		// closes 6 percent.
-		currentRotationAngle = Mathf.LerpAngle(RuntimeServices.UnboxSingle(currentRotationAngle), wantedRotationAngle, rotationDamping * Time.deltaTime);
-		currentHeight = Mathf.Lerp(RuntimeServices.UnboxSingle(currentHeight), RuntimeServices.UnboxSingle(wantedHeight), heightDamping * Time.deltaTime);
-		currentRotation = Quaternion.Euler(0, RuntimeServices.UnboxSingle(currentRotationAngle), 0);
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
 		// The camera is placed distance behind the raised target along the damped yaw, and then
 		// the damped height replaces its y.
 		pos = target.position;
 		pos.y += targetHeight;
 		transform.position = pos;
 		transform.position -= (currentRotation * Vector3.forward * distance);
-		object newHeight = currentHeight;
 		Vector3 newPosition = transform.position;
-		newPosition.y = RuntimeServices.UnboxSingle(newHeight);
+		newPosition.y = currentHeight;
 		transform.position = newPosition;
 		transform.LookAt(pos);
 	}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class bulletScript : MonoBehaviour
@@ -13,9 +12,9 @@ public class bulletScript : MonoBehaviour
 	
 	public int bulletStrength;
 	
-	public object amtToMove;
+	public float amtToMove;
 	
-	public object amtToSpread;
+	public float amtToSpread;
 	
 	private int scoreToAdd;
 	
@@ -34,7 +33,7 @@ public class bulletScript : MonoBehaviour
 		amtToMove = bulletSpeed * Time.deltaTime;
 		amtToSpread = spreadSpeed * Time.deltaTime;
 		// Local x drifts by spreadSpeed and local y advances by bulletSpeed, both per second.
-		transform.Translate(new Vector3(RuntimeServices.UnboxSingle(amtToSpread), RuntimeServices.UnboxSingle(amtToMove), 0));
+		transform.Translate(new Vector3(amtToSpread, amtToMove, 0));
 		// The bullet is removed past y 60.
 		if (transform.position.y >= 60)
 		{

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class enemyBulletSpreadScript : MonoBehaviour
@@ -13,16 +12,16 @@ public class enemyBulletSpreadScript : MonoBehaviour
 	
 	public int bulletStrength;
 	
-	public object amtToMove;
+	public float amtToMove;
 	
-	public object amtToSpread;
+	public float amtToSpread;
 	
 	public virtual void Update()
 	{
 		amtToMove = bulletSpeed * Time.deltaTime;
 		amtToSpread = spreadSpeed * Time.deltaTime;
 		// Both speeds are per second in local space. Only passing below y -7 removes the bullet.
-		transform.Translate(new Vector3(RuntimeServices.UnboxSingle(amtToSpread), RuntimeServices.UnboxSingle(amtToMove), 0));
+		transform.Translate(new Vector3(amtToSpread, amtToMove, 0));
 		if (transform.position.y <= -7)
 		{
 			UnityEngine.Object.DestroyObject(gameObject);
