@@ -51,8 +51,8 @@ public class BigBoss : MonoBehaviour
 	
 	/// <summary>
 	/// One cycle fires 18 bullets over 12.3 s, counting the opening 2 s wait, which also separates
-	/// cycles. Each cycle starts the next one and waits on it, so the chain never finishes while
-	/// the boss exists.
+	/// cycles. Each cycle starts the next one by name and ends, so firing repeats while the boss
+	/// exists.
 	/// </summary>
 	virtual public IEnumerator RapidFire()
 	{
